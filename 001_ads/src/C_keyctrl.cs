@@ -18,7 +18,7 @@ namespace ads
         {
             // 辞書作成
             CreateDictionary();
-            filepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Kestrelsoft\\RoboAds\\key.dat";
+            filepath = new SQLiteDBCommon().AppDataFld + "\\key.dat";
         }
 
         /// <summary>

@@ -149,8 +149,8 @@ namespace ads
 
             dt2.Clear();
 
-            // Ads longer than 29 days can span whole months between start and end. Months after
-            // the start month are added while they equal the end month.
+            // Ads longer than 29 days can span whole months between start and end. Every month
+            // after the start month is added, up to and including the end month.
             sql = "select S_term,E_term,DayNum from w_Ads where DayNum > 29";
             dt2 = sqlcommon.ExecuteDataTable(sql, null);
 
@@ -162,7 +162,7 @@ namespace ads
                 yymm_dum = dt_s.AddMonths(1).ToString("yyyy/MM");
 
                 int num = 1;
-                while (yymm_dum == dt_e.ToString("yyyy/MM"))
+                while (string.CompareOrdinal(yymm_dum, dt_e.ToString("yyyy/MM")) <= 0)
                 {
                     if (!dt1.Rows.Contains(yymm_dum))
                     {

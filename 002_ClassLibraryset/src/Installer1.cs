@@ -34,7 +34,7 @@ namespace ClassLibrary_set
 			base.Commit(savedState);
 			try{
 				//コピー先Path
-				string dir_out = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\JIVE\\RoboAds";
+				string dir_out = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ExampleVendor\\RoboAds";
 				//コピー先Path文字列
 				string dir_out_img = dir_out + "\\html";
 				//ディレクトリ存在を確認し、なければコピー先ディレクトリと配下の"image"ディレクトリを作成する
