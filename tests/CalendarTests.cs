@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using static ads.Tests.Helpers;
@@ -68,6 +69,12 @@ namespace ads.Tests
             DataRow yday10 = ((DataTable)Find<DataGridView>(web, "YGridView").DataSource).Rows[9];
             Assert.Equal(50000, yday10["売上額"]);
             Assert.Equal(0.02, (double)yday10["広告割合"], 6);
+
+            // The month's list and day pages written again for the same path replace the old ones.
+            new C_AdsList("2024/04", HtmlFile("index3-new.html"), "1");
+            new C_AdsList_day("2024/04", HtmlFile("all"), "1", day2.Table);
+            Assert.Single(Regex.Matches(ReadHtml("index3-new.html"), "<html"));
+            Assert.Single(Regex.Matches(ReadHtml("all2.html"), "<html"));
         }
 
         [Fact]

@@ -172,7 +172,7 @@ namespace ads
                 sbList.AppendLine("</html>");
 
                 // ファイルを作る
-                using (StreamWriter sw = new StreamWriter(path, true, Encoding.GetEncoding("Shift-JIS")))
+                using (StreamWriter sw = new StreamWriter(path, false, Encoding.GetEncoding("Shift-JIS")))
                 {
                     sw.Write(sbList);
                 }

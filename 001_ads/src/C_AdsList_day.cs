@@ -175,9 +175,8 @@ namespace ads
             vHtml.AppendLine("</body>");
             vHtml.AppendLine("</html>");
 
-            // The file is opened in append mode, so running twice for the same path appends a
-            // second full page to the existing day file instead of replacing it.
-            using (StreamWriter sw = new StreamWriter(path + day.ToString() + ".html", true, System.Text.Encoding.GetEncoding("Shift-JIS")))
+            // The day file is replaced, so running twice for the same path leaves one page.
+            using (StreamWriter sw = new StreamWriter(path + day.ToString() + ".html", false, System.Text.Encoding.GetEncoding("Shift-JIS")))
             {
                 sw.Write(vHtml);
             }

@@ -59,6 +59,7 @@ namespace ads
             this.MinimizeBox = false;
             this.Name = "F_RMS";
             this.Text = "楽天RMS情報取得";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.F_RMS_FormClosing);
             this.Load += new System.EventHandler(this.F_RMS_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -38,7 +38,7 @@ namespace ads
         private SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
 
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        int condition = 0;
+        int condition = 1;
         int retry = 0;
         /// <summary>
         /// Two minutes per page. The timer is restarted at each step, so this limit applies to each
@@ -85,6 +85,11 @@ namespace ads
             this.SetDesktopLocation(this.Owner.DesktopLocation.X, this.Owner.DesktopLocation.Y);
             New_Line();
             webB1.Navigate("https://glogin.rms.rakuten.co.jp/?sp_id=1");
+        }
+
+        private void F_RMS_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timer.Stop();
         }
 
         /// <summary>
@@ -140,12 +145,15 @@ namespace ads
             }
         }
         /// <summary>
-        /// One coupon row per month, Item 0. Its amounts go to d1–d31 through ListGet1.
+        /// One coupon row per month, Item 0. Its amounts go to d1–d31 through ListGet1. Its ID
+        /// follows the largest one in the whole table and in the rows added here.
         /// </summary>
         private void add_Coupon(int strPeriod)
         {
             int intI;
-            DataRow[] drs = d_dayCoupon.Select("", "ID");
+            System.Data.DataTable dt0 = sqlcommon.ExecuteDataTable("SELECT * FROM dayCoupon", null);
+            dt0.Merge(d_dayCoupon);
+            DataRow[] drs = dt0.Select("", "ID desc");
             if (drs.Length == 0) intI = 1; else intI = int.Parse(drs[0]["ID"].ToString()) + 1;
 
             DataRow dr = d_dayCoupon.NewRow();
@@ -161,9 +169,8 @@ namespace ads
         }
         /// <summary>
         /// Each tick counts as a failed page load. On the first two ticks the current group is
-        /// reloaded, but only when next_Process has set condition to 1. On the third tick the
-        /// DocumentCompleted handler is removed, so the flow stops for good and the user has to
-        /// close the window.
+        /// reloaded through next_Process. On the third tick the DocumentCompleted handler is
+        /// removed, so the flow stops for good and the user has to close the window.
         /// </summary>
         private void timer_Tick(object sender, System.EventArgs e)
         {
@@ -852,9 +859,9 @@ namespace ads
                         {
                             if (elem2.GetAttribute("bgcolor") == "#bf0000")
                             {
-                                string strNo = null;
                                 for (int i1 = 1; i1 < elem2.Parent.Children.Count; i1++)
                                 {
+                                    string strNo = null;
                                     System.Windows.Forms.HtmlElementCollection elecols = elem2.Parent.Children[i1].GetElementsByTagName("td");
                                     Data1.Clear();
                                     string strID = elecols[0].InnerText;
@@ -1281,9 +1288,9 @@ namespace ads
                 }
             }
             //当月分
+            R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
             if (nDay > 1)
             {
-                R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
                 // Runs up to today's column, even though visits were only read up to yesterday.
                 for (int i = 2; i < nDay + 2; i++)
                 {
@@ -1440,7 +1447,12 @@ namespace ads
             DocCompCondition = 80;
             label2.Text = "★転換率計算 処理中★";
             ConvertRate();  //転換率計算
-            DB_Save();
+            if (!DB_Save())
+            {
+                DialogResult = DialogResult.Cancel;
+                Close();
+                return;
+            }
             label2.Text = "★ 処理終了 ★";
             MessageBox.Show("楽天 処理終了", "情報",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1525,7 +1537,7 @@ namespace ads
         /// All four tables are written in one transaction. Only Added rows are inserted and only
         /// Modified rows are updated; unchanged rows are skipped. An exception skips Commit, so the
         /// transaction is rolled back when it is disposed. flg0 shows in the message which table
-        /// and operation failed. The method always returns true.
+        /// and operation failed. It returns false when the save failed.
         /// </summary>
         private bool DB_Save()           //SQLiteに書き込み
         {
@@ -1639,6 +1651,7 @@ namespace ads
             {
                 MessageBox.Show(flg0 + " : DB書込み中にエラーが発生いたしました。\n\n----<詳細>----\n" + er1.Message, "DB書込み込みエラー",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
             return true;

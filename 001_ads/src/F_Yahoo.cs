@@ -108,6 +108,7 @@ namespace ads
         //フォームクローズの発生
         private void F_Yahoo_FormClosing(object sender, FormClosingEventArgs e)
         {
+            timer.Stop();
         }
 
         /// <summary>
@@ -158,9 +159,9 @@ namespace ads
             }
         }
         /// <summary>
-        /// Checks on the daily table after a page load. On the first tick that finds data it reads
-        /// the figures and moves on to the ads report. After three tries it stops listening to page
-        /// loads and gives up.
+        /// Checks on the daily table after a page load. On the first tick that finds data, the
+        /// third included, it reads the figures and moves on to the ads report. After three tries
+        /// without data it stops listening to page loads and gives up.
         /// </summary>
         void timer_Tick(object sender, EventArgs e)
         {
@@ -170,7 +171,7 @@ namespace ads
             Display_data();
             retry++;
 
-            if (retry < 3)
+            if (retry < 3 || condition == 1)
             {
                 if (condition == 1)
                 {
@@ -393,11 +394,16 @@ namespace ads
 
         /// <summary>
         /// Saves everything first, then shows the message and closes with OK. Step 110 has no case,
-        /// so the about:blank load does nothing.
+        /// so the about:blank load does nothing. A failed save closes with Cancel instead.
         /// </summary>
         void END_Message()
         {
-            DB_Save();
+            if (!DB_Save())
+            {
+                this.DialogResult = DialogResult.Cancel;
+                this.Close();
+                return;
+            }
             label2.Text = " ▼処理終了▼ ";
 
             MessageBox.Show("Yahoo! 処理終了", "情報", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -475,7 +481,7 @@ namespace ads
                 if (wk.GetAttribute("id") == "datatable")
                 {
                     HtmlElement t1 = wk.Children[1];
-                    if (t1.Children.Count > 1)
+                    if (t1.Children.Count > 2)
                     {
                         if (t1.Children[2].Children.Count > 1)         //インプレッション数が入る
                         {
@@ -518,11 +524,12 @@ namespace ads
 
                         // Expects the table rows newest first, one row per day. The date counter
                         // goes back one day for every row, even when the date does not match and
-                        // nothing is written.
+                        // nothing is written. Nothing is written either for a month that has no
+                        // rows here, such as last month when the form was opened without it.
                         foreach (HtmlElement wk3 in tr1)
                         {
                             wkstr = wk3.Children[0].InnerText.Replace("\r\n", ""); //列にdt
-                            if (wkstr == yesday.ToString("yyyy/MM/dd"))
+                            if (wkstr == yesday.ToString("yyyy/MM/dd") && Y_select.Length > 0)
                             {
                                 wkstr = wk3.Children[1].InnerText.Replace("\r\n", "");
                                 Y_select[0][i + 1] = int.Parse(wkstr, NumberStyles.AllowThousands);         //Gold
@@ -905,8 +912,8 @@ namespace ads
 
         /// <summary>
         /// Writes only added or changed rows, both tables in one transaction. If anything fails,
-        /// the transaction is not committed and the message shows the step in sw. The method
-        /// returns true in every case.
+        /// the transaction is not committed, the message shows the step in sw and the method
+        /// returns false.
         /// </summary>
         bool DB_Save()
         {
@@ -967,6 +974,7 @@ namespace ads
             catch (Exception ex)
             {
                 MessageBox.Show(sw + " : DB書込み中にエラーが発生いたしました。\n\n----<詳細>----\n" + ex.Message, "DB書込み込みエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             return true;
         }

@@ -364,13 +364,11 @@ namespace ads
 
             num_t = 30 + int.Parse(mall);
 
-            // The true argument appends to the file. This relies on Delfile having emptied the
-            // folder earlier in CreateHtml.
-            System.IO.StreamWriter sr = new System.IO.StreamWriter(path2, true, System.Text.Encoding.GetEncoding("shift_jis"));
-
-            sr.Write(Html2text(strAll, mall));
-
-            sr.Close();
+            // The file is replaced, and closed even when building the page throws.
+            using (System.IO.StreamWriter sr = new System.IO.StreamWriter(path2, false, System.Text.Encoding.GetEncoding("shift_jis")))
+            {
+                sr.Write(Html2text(strAll, mall));
+            }
 
 
             return num_t;

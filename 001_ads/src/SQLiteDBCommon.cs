@@ -131,12 +131,14 @@ namespace ads
         /// <returns>SQLiteDataReaderオブジェクト。</returns>
         public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist)
         {
+            SQLiteConnection cn = null;
+            SQLiteCommand cm = null;
             try
             {
                 // The connection is not disposed here because the reader returned below still
-                // needs it open.
-                SQLiteConnection cn = new SQLiteConnection(connectionstring);
-                SQLiteCommand cm = new SQLiteCommand(sql, cn);
+                // needs it open. On an error both are disposed in the catch.
+                cn = new SQLiteConnection(connectionstring);
+                cm = new SQLiteCommand(sql, cn);
                 if (paramlist != null)
                 {
                     foreach (SQLiteParameter param in paramlist) cm.Parameters.Add(param);
@@ -148,6 +150,8 @@ namespace ads
             }
             catch
             {
+                if (cm != null) cm.Dispose();
+                if (cn != null) cn.Dispose();
                 // Null is returned on any error, so callers must check the result before reading.
                 return null;
             }
