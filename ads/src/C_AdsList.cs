@@ -11,7 +11,7 @@ namespace ads
     {
         SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
 
-        private const_1 cst_1 = new const_1();
+        private C_const cst = new C_const();
         DataTable dtAds = new DataTable();
         /// <summary>
         /// A new header row is added after every 8 ad rows, but not after the last row.
@@ -73,7 +73,7 @@ namespace ads
                 string strTitle,strTdClass,strThClass;
                 // Rakuten rows use the default classes. Other malls get the "y_" class prefix,
                 // which is why strTdClass starts with the opening quote.
-                if (mall == cst_1.part[0])
+                if (mall == cst.part[0])
                 {
                     strTitle = "楽天市場　広告掲載カレンダー";
                     strTdClass = "\"";

@@ -12,7 +12,7 @@ namespace ads
     class C_AdsList_day
     {
         private SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
-        const_1 cst_1 = new const_1();
+        C_const cst = new C_const();
         DataTable dtAds = new DataTable();
 
         /// <summary>
@@ -57,9 +57,9 @@ namespace ads
 
             DateTime d2 = d.AddMonths(1);
             StringBuilder vHtml = new StringBuilder();
-            // The first entry of cst_1.part selects the unprefixed styles and images; any other
+            // The first entry of cst.part selects the unprefixed styles and images; any other
             // mall value falls through to the "y_" set.
-            if (mall == cst_1.part[0])
+            if (mall == cst.part[0])
             {
                 title = "楽天市場　広告詳細";
                 img_id = "";

@@ -13,7 +13,7 @@ namespace ads
     class DataReadMall_day
     {
         private SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
-        const_1 cst_1 = new const_1();
+        C_const cst = new C_const();
 
         /// <summary>
         /// Returns the ads of one mall that run on the given day, oldest start first.

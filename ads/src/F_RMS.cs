@@ -26,7 +26,7 @@ namespace ads
         private int day;
         private int nextID_s = 0;
 
-        private const_1 cst_1 = new const_1();
+        private C_const cst = new C_const();
         private CommonSetting set = new CommonSetting();
         private System.Data.DataTable dt_url = new System.Data.DataTable();
         private string shop_account = "";
@@ -138,7 +138,7 @@ namespace ads
                 {
                     dr[j] = 0;
                 }
-                dr["mall"] = cst_1.part[0];
+                dr["mall"] = cst.part[0];
                 dr["Item"] = i;
                 d_daySales.Rows.Add(dr);
                 nextID_s++;
@@ -163,7 +163,7 @@ namespace ads
             {
                 dr[j] = 0;
             }
-            dr["mall"] = cst_1.part[0];
+            dr["mall"] = cst.part[0];
             dr["Item"] = 0;
             d_dayCoupon.Rows.Add(dr);
         }
@@ -368,7 +368,7 @@ namespace ads
                         // R_select holds this month's four sales rows, ordered by Item 0 to 3.
                         // ListGet2 fills rows 0 and 1, the visit steps fill row 2, and ConvertRate
                         // fills row 3.
-                        R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
+                        R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst.part[0] + "'", "Item");
                         ListGet2(_yymm, day);     //売上データ
                         if (B_yymm == 0)
                         {
@@ -400,7 +400,7 @@ namespace ads
                         int_parts = mm_Change(B_yymm);
                         _dayNum = System.DateTime.DaysInMonth(int_parts[0], int_parts[1]);
 
-                        R_select = d_daySales.Select("int_yymm='" + B_yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
+                        R_select = d_daySales.Select("int_yymm='" + B_yymm + "' AND mall='" + cst.part[0] + "'", "Item");
                         ListGet2(B_yymm, _dayNum);     //売上データ
                         webB1.Navigate(next_url);
                         DocCompCondition = 50;
@@ -528,7 +528,7 @@ namespace ads
                         {
                             select_mmdd(int_parts);
                             DocCompCondition = 71;
-                            R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
+                            R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst.part[0] + "'", "Item");
                         }
                         else next_job();
                         break;
@@ -993,7 +993,7 @@ namespace ads
                             dr["E_term"] = ymd_Change(dt2);
                             dr["DayNum"] = ts.Days + 1;
                             dr["memo"] = "";
-                            dr["mall"] = cst_1.part[0];
+                            dr["mall"] = cst.part[0];
                             dr["in_flg"] = "";
                             d_Ads_Search.Rows.Add(dr);
                         }
@@ -1069,7 +1069,7 @@ namespace ads
                     {
                         if (myList.Count < 4) i_count = myList.Count; else i_count = 4;
 
-                        DataRow[] dr_goods1 = d_Ads.Select("ID='" + dt_url.Rows[ct]["ID"] + "' AND mall='" + cst_1.part[0] + "'");
+                        DataRow[] dr_goods1 = d_Ads.Select("ID='" + dt_url.Rows[ct]["ID"] + "' AND mall='" + cst.part[0] + "'");
 
                         for (int i1 = 0; i1 < i_count; i1++)
                         {
@@ -1198,7 +1198,7 @@ namespace ads
             else
             {
                 total = 0;
-                R_select = d_daySales.Select("int_yymm='" + B_yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
+                R_select = d_daySales.Select("int_yymm='" + B_yymm + "' AND mall='" + cst.part[0] + "'", "Item");
                 int_parts = mm_Change(B_yymm);
                 day = System.DateTime.DaysInMonth(int_parts[0], int_parts[1]);
 
@@ -1278,7 +1278,7 @@ namespace ads
             {
                 int_parts = mm_Change(B_yymm);
                 int _int = System.DateTime.DaysInMonth(int_parts[0], int_parts[1]);
-                R_select = d_daySales.Select("int_yymm='" + B_yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
+                R_select = d_daySales.Select("int_yymm='" + B_yymm + "' AND mall='" + cst.part[0] + "'", "Item");
                 for (int i = 2; i < _int + 2; i++)
                 {
                     dbl1 = double.Parse(R_select[1][i].ToString());
@@ -1288,7 +1288,7 @@ namespace ads
                 }
             }
             //当月分
-            R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst_1.part[0] + "'", "Item");
+            R_select = d_daySales.Select("int_yymm='" + _yymm + "' AND mall='" + cst.part[0] + "'", "Item");
             if (nDay > 1)
             {
                 // Runs up to today's column, even though visits were only read up to yesterday.
@@ -1326,7 +1326,7 @@ namespace ads
                 dr["E_term"] = arrData1["E_term"];
                 dr["DayNum"] = arrData1["DayNum"];
                 dr["memo"] = arrData1["memo"];
-                dr["mall"] = cst_1.part[0];
+                dr["mall"] = cst.part[0];
                 dr["in_flg"] = "";
                 dr["DayGold"] = arrData1["DayGold"];
 
@@ -1499,19 +1499,19 @@ namespace ads
                 DataRow[] drs;
 
                 //デイリーデータを読込む
-                strCmd = "SELECT * FROM daySales WHERE (int_yymm =" + _yymm + " and mall = " + cst_1.part[0] + ") or (int_yymm =" + B_yymm + " and mall = " + cst_1.part[0] + ")";
+                strCmd = "SELECT * FROM daySales WHERE (int_yymm =" + _yymm + " and mall = " + cst.part[0] + ") or (int_yymm =" + B_yymm + " and mall = " + cst.part[0] + ")";
                 d_daySales = sqlcommon.ExecuteDataTable(strCmd, null);
 
                 //クーポンデータを読込む
-                strCmd = "SELECT * FROM dayCoupon WHERE (int_yymm =" + _yymm + " and mall = " + cst_1.part[0] + ") or (int_yymm =" + B_yymm + " and mall = " + cst_1.part[0] + ")";
+                strCmd = "SELECT * FROM dayCoupon WHERE (int_yymm =" + _yymm + " and mall = " + cst.part[0] + ") or (int_yymm =" + B_yymm + " and mall = " + cst.part[0] + ")";
                 d_dayCoupon = sqlcommon.ExecuteDataTable(strCmd, null);
 
                 //広告データを読込む
-                strCmd = "SELECT * FROM w_Ads WHERE mall = " + cst_1.part[0];
+                strCmd = "SELECT * FROM w_Ads WHERE mall = " + cst.part[0];
                 d_Ads = sqlcommon.ExecuteDataTable(strCmd, null);
 
                 //サーチワード広告データを読込む
-                strCmd = "SELECT * FROM w_Ads_Search WHERE mall = " + cst_1.part[0];
+                strCmd = "SELECT * FROM w_Ads_Search WHERE mall = " + cst.part[0];
                 d_Ads_Search = sqlcommon.ExecuteDataTable(strCmd, null);
 
                 dt0 = new System.Data.DataTable();

@@ -12,7 +12,7 @@ namespace ads
     public partial class F_Search : Form
     {
         SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
-        const_1 cst_1 = new const_1();
+        C_const cst = new C_const();
 
         public F_Search()
         {
@@ -32,7 +32,7 @@ namespace ads
 
             List<SQLiteParameter> lstParameter = new List<SQLiteParameter>();
             lstParameter.Add(new SQLiteParameter("@語", txt_word.Text));
-            lstParameter.Add(new SQLiteParameter("@楽天", cst_1.part[0]));
+            lstParameter.Add(new SQLiteParameter("@楽天", cst.part[0]));
 
             // 広告名に語を含むか商品IDが語と同じ広告（サーチワード広告は広告名のみ）を開始日順に
             string cols = "select case mall when @楽天 then '楽天市場' else 'Yahoo!' end as モール,ID,Subject as 広告名,S_term as 開始日,E_term as 終了日,DayNum as 日数,Money as 金額,DayGold as 日割り";

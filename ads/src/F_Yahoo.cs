@@ -14,7 +14,7 @@ namespace ads
         /// Supplies part[1], which is written to the mall column of every day row and ad row, and
         /// filters both tables on load.
         /// </summary>
-        const_1 cst_1 = new const_1();
+        C_const cst = new C_const();
 
         /// <summary>
         /// Step counter for webB1_DocumentCompleted. Each finished page load runs the case for the
@@ -152,7 +152,7 @@ namespace ads
                 {
                     newdata[j] = 0;
                 }
-                newdata["mall"] = cst_1.part[1];
+                newdata["mall"] = cst.part[1];
                 newdata["Item"] = i;
                 d_daySales.Rows.Add(newdata);
                 nextID_s++;
@@ -797,7 +797,7 @@ namespace ads
             _row["Money"] = select_yymm;                             //掲載額
             _row["No"] = "1";
 
-            _row["mall"] = cst_1.part[1];
+            _row["mall"] = cst.part[1];
             // Integer division over the days counted inclusively. For example, 10000 over
             // 2024/04/01 to 2024/04/07 gives 7 days and 1428.
             if (select_yymm != 0) _row["DayGold"] = (select_yymm) / (ts.Days + 1);
@@ -897,9 +897,9 @@ namespace ads
             DataTable d_old = new DataTable();
             DataRow[] dr;
             // When B_yymm is 0, the second condition looks for month 0.
-            sql1 = "SELECT * FROM daySales WHERE (int_yymm =" + yymm + " and mall = " + cst_1.part[1] + ") or (int_yymm =" + B_yymm + " and mall = " + cst_1.part[1] + ")";
+            sql1 = "SELECT * FROM daySales WHERE (int_yymm =" + yymm + " and mall = " + cst.part[1] + ") or (int_yymm =" + B_yymm + " and mall = " + cst.part[1] + ")";
             d_daySales = sqlcommon.ExecuteDataTable(sql1, null);
-            sql1 = "SELECT * FROM w_Ads WHERE mall = " + cst_1.part[1];
+            sql1 = "SELECT * FROM w_Ads WHERE mall = " + cst.part[1];
             d_Ads = sqlcommon.ExecuteDataTable(sql1, null);
             d_old = new DataTable();
             sql1 = "SELECT * FROM daySales";

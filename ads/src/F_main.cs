@@ -8,7 +8,7 @@ namespace ads
     {
 
         private int _yymm = 0;
-        private const_1 cst_1 = new const_1();
+        private C_const cst = new C_const();
 
         // イニシャライズ
         //=============================================================

@@ -13,7 +13,7 @@ namespace ads
 {
     public partial class F_web : Form
     {
-        const_1 cst_1 = new const_1();
+        C_const cst = new C_const();
 
         SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
         SQLiteDBCommon sqlWord = new SQLiteDBCommon();
@@ -281,12 +281,12 @@ namespace ads
                 arrData.Clear();
 
                 count = 0;
-                CreateDataTable_mall(datestring, cst_1.part[0], R_data);
+                CreateDataTable_mall(datestring, cst.part[0], R_data);
 
-                num_t = Html2(t_path + t_indx2, c_path + t_indx2, cst_1.part[0]);
+                num_t = Html2(t_path + t_indx2, c_path + t_indx2, cst.part[0]);
                 // num_t only records the step reached, and it is shown in the error message if
                 // something throws.
-                num_t = 10 + int.Parse(cst_1.part[0]);
+                num_t = 10 + int.Parse(cst.part[0]);
 
                 // id:all_not が visible なので直接コピーしています。
 
@@ -294,8 +294,8 @@ namespace ads
 
                 if (count > 0)
                 {
-                    C_AdsList_day ss = new C_AdsList_day(datestring, c_path + t_indx1 , cst_1.part[0], R_data);
-                    SumData(cst_1.part[0], R_data);
+                    C_AdsList_day ss = new C_AdsList_day(datestring, c_path + t_indx1 , cst.part[0], R_data);
+                    SumData(cst.part[0], R_data);
                     // Refreshes the averages box in case a daily-table tab is already selected.
                     tabControl1_SelectCheck();
                 }
@@ -303,10 +303,10 @@ namespace ads
                 RGridView.DataSource = R_data;
 
                 count = 0;
-                CreateDataTable_mall(datestring, cst_1.part[1], Y_data);
+                CreateDataTable_mall(datestring, cst.part[1], Y_data);
 
-                num_t = Html2(t_path + y_indx2, c_path + y_indx2, cst_1.part[1]);
-                num_t = 10 + int.Parse(cst_1.part[1]);
+                num_t = Html2(t_path + y_indx2, c_path + y_indx2, cst.part[1]);
+                num_t = 10 + int.Parse(cst.part[1]);
 
                 // id:all_not が visible なので直接コピーしています。
 
@@ -314,8 +314,8 @@ namespace ads
 
                 if (count > 0)
                 {
-                    C_AdsList_day ss = new C_AdsList_day(datestring, c_path + y_indx1, cst_1.part[1],  Y_data);
-                    SumData(cst_1.part[1], Y_data);
+                    C_AdsList_day ss = new C_AdsList_day(datestring, c_path + y_indx1, cst.part[1],  Y_data);
+                    SumData(cst.part[1], Y_data);
                     tabControl1_SelectCheck();
                 }
 
@@ -323,10 +323,10 @@ namespace ads
 
 
 
-                num_t = 40 + int.Parse(cst_1.part[0]);
-                C_AdsList aa = new C_AdsList(datestring, c_path + t_indx3, cst_1.part[0]);
-                num_t = 40 + int.Parse(cst_1.part[1]);
-                C_AdsList ab = new C_AdsList(datestring, c_path + y_indx3, cst_1.part[1]);
+                num_t = 40 + int.Parse(cst.part[0]);
+                C_AdsList aa = new C_AdsList(datestring, c_path + t_indx3, cst.part[0]);
+                num_t = 40 + int.Parse(cst.part[1]);
+                C_AdsList ab = new C_AdsList(datestring, c_path + y_indx3, cst.part[1]);
 
 
                 webB1.Navigate(c_path + t_indx2);
@@ -496,7 +496,7 @@ namespace ads
             string csspath;
 
             // The second mall's pages, links and images use the "y_" prefix.
-            if (mall == cst_1.part[0])
+            if (mall == cst.part[0])
              {
                 csspath = "";
                  }
@@ -590,7 +590,7 @@ namespace ads
                     sum += int.Parse(dr[j]["DayGold"].ToString());
                 }
 
-                if (mall == cst_1.part[0])
+                if (mall == cst.part[0])
                 {
                     // Days with no ads keep the zeros set in CreateDataTable_mall, because this
                     // branch runs only when ads exist.
@@ -667,7 +667,7 @@ namespace ads
             DataReadMall_day date_cls = new DataReadMall_day();
             dt1 = date_cls.DataReadMall_sales(datestring, mall);
 
-            if (mall == cst_1.part[0])
+            if (mall == cst.part[0])
             {
                 dt2 = date_cls.DataReadMall_coupon(datestring);
             }
@@ -764,7 +764,7 @@ namespace ads
             string str;
             string str2;
 
-            if (mall == cst_1.part[0])
+            if (mall == cst.part[0])
                     str2 = "2";
              else
                     str2 = "Y2";

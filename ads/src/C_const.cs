@@ -1,6 +1,6 @@
 namespace ads
 {
-    class const_1
+    class C_const
     {
         // 実行フラグ
         internal const int DURING_NORMAL = 1; //ノーマル広告実行中
