@@ -129,12 +129,12 @@ namespace ads
         /// </summary>
         private void add_daySales(int strPeriod)
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < C_const.Item; i++)
             {
                 DataRow dr = d_daySales.NewRow();
                 dr["ID"] = nextID_s;
                 dr["int_yymm"] = strPeriod;
-                for (int j = 2; j <= 33; j++)
+                for (int j = 2; j <= C_const.intCT; j++)
                 {
                     dr[j] = 0;
                 }
@@ -159,7 +159,7 @@ namespace ads
             DataRow dr = d_dayCoupon.NewRow();
             dr["ID"] = intI;
             dr["int_yymm"] = strPeriod;
-            for (int j = 2; j <= 33; j++)
+            for (int j = 2; j <= C_const.intCT; j++)
             {
                 dr[j] = 0;
             }

@@ -140,7 +140,7 @@ namespace ads
         /// </summary>
         void add_daySales(int strPeriod)
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < C_const.Item; i++)
             {
                 var newdata = d_daySales.NewRow();
                 newdata["ID"] = nextID_s;
@@ -148,7 +148,7 @@ namespace ads
                 // Zeroes the columns by position. This assumes the column order in the insert
                 // statement of DB_Save: ID, int_yymm, d1 to d31, flg. So 2 to 32 are the days and
                 // 33 is flg.
-                for (int j = 2; j <= 33; j++)
+                for (int j = 2; j <= C_const.intCT; j++)
                 {
                     newdata[j] = 0;
                 }
