@@ -48,10 +48,10 @@ namespace ads
         #endregion
         int ct = 0;
 
-        public F_RMS(int yymm4, int flg, Form owner)
+        public F_RMS(int yymm, int flg, Form owner)
         {
             InitializeComponent();
-            _yymm = yymm4;
+            _yymm = yymm;
             if (flg == 1)
             {
                 DateTime dtn;
@@ -127,13 +127,13 @@ namespace ads
         /// Adds four rows for a month, Item 0 to 3. Columns 2–33 are d1–d31 and flg, and all of
         /// them start at 0. Each row takes the next value of nextID_s.
         /// </summary>
-        private void add_daySales(int strPeriod)
+        private void add_daySales(int period)
         {
             for (int i = 0; i < C_const.Item; i++)
             {
                 DataRow dr = d_daySales.NewRow();
                 dr["ID"] = nextID_s;
-                dr["int_yymm"] = strPeriod;
+                dr["int_yymm"] = period;
                 for (int j = 2; j <= C_const.intCT; j++)
                 {
                     dr[j] = 0;
@@ -148,7 +148,7 @@ namespace ads
         /// One coupon row per month, Item 0. Its amounts go to d1–d31 through ListGet1. Its ID
         /// follows the largest one in the whole table and in the rows added here.
         /// </summary>
-        private void add_Coupon(int strPeriod)
+        private void add_Coupon(int period)
         {
             int intI;
             System.Data.DataTable dt0 = sqlcommon.ExecuteDataTable("SELECT * FROM dayCoupon", null);
@@ -158,7 +158,7 @@ namespace ads
 
             DataRow dr = d_dayCoupon.NewRow();
             dr["ID"] = intI;
-            dr["int_yymm"] = strPeriod;
+            dr["int_yymm"] = period;
             for (int j = 2; j <= C_const.intCT; j++)
             {
                 dr[j] = 0;
@@ -748,8 +748,8 @@ namespace ads
         private bool mm_Press(int select_yymm)
         {
             int_parts = mm_Change(select_yymm);
-            string str_moon = int_parts[1].ToString() + "月";
-            return Web_aTag(str_moon);
+            string str_month = int_parts[1].ToString() + "月";
+            return Web_aTag(str_month);
         }
         #endregion
 
@@ -821,12 +821,12 @@ namespace ads
                         for (int i = 1; i < day + 1; i++)
                         {
                             System.Windows.Forms.HtmlElementCollection elecolTR = elecolinp[i].NextSibling.GetElementsByTagName("td");
-                            string strImp = elecolTR[elecolTR.Count - 4].InnerText;
-                            string strClick = elecolTR[elecolTR.Count - 3].InnerText;
-                            int int_map = int.Parse(strImp.ToString().Replace(",", ""));
-                            int int_cli = int.Parse(strClick.ToString().Replace(",", ""));
-                            R_select[0][i + 1] = int_map;
-                            R_select[1][i + 1] = int_cli;
+                            string strSales = elecolTR[elecolTR.Count - 4].InnerText;
+                            string strOrders = elecolTR[elecolTR.Count - 3].InnerText;
+                            int int_sales = int.Parse(strSales.ToString().Replace(",", ""));
+                            int int_orders = int.Parse(strOrders.ToString().Replace(",", ""));
+                            R_select[0][i + 1] = int_sales;
+                            R_select[1][i + 1] = int_orders;
                         }
                         break;
                     }
@@ -1060,9 +1060,9 @@ namespace ads
                         chk = tCHtml.Substring(0, 3);
                         if (chk == "ite")
                         {
-                            string[] Iretci = tCHtml.Split(spl2, StringSplitOptions.RemoveEmptyEntries);
+                            string[] itemParts = tCHtml.Split(spl2, StringSplitOptions.RemoveEmptyEntries);
 
-                            if (!myList.Contains(Iretci[1])) myList.Add(Iretci[1]);
+                            if (!myList.Contains(itemParts[1])) myList.Add(itemParts[1]);
                         }
                     }
                     if (myList.Count > 0)

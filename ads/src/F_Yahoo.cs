@@ -64,10 +64,10 @@ namespace ads
         int timeout = 12000;
 
         /// <summary>
-        /// yymm5 is the target month in yyyyMM form. Only flg == 1 also brings in last month's
+        /// _yymm is the target month in yyyyMM form. Only flg == 1 also brings in last month's
         /// data.
         /// </summary>
-        public F_Yahoo(int yymm5,int flg, Form owner)
+        public F_Yahoo(int _yymm,int flg, Form owner)
         {
             InitializeComponent();
             // Keeps page script errors from opening dialogs in the hidden browser.
@@ -76,7 +76,7 @@ namespace ads
             dtime = DateTime.Today;    //当日取得
             label2.Text = " ★処理中★ ";
 
-            yymm = yymm5;
+            yymm = _yymm;
             if(flg==1)
             {
                 DateTime dt;            //処理月
@@ -138,13 +138,13 @@ namespace ads
         /// Adds four rows for one month, Item 0 to 3. Row order by ID is what GetText relies on: 0
         /// and 1 are whole numbers, 2 is the click price, 3 is the click rate times ten.
         /// </summary>
-        void add_daySales(int strPeriod)
+        void add_daySales(int period)
         {
             for (int i = 0; i < C_const.Item; i++)
             {
                 var newdata = d_daySales.NewRow();
                 newdata["ID"] = nextID_s;
-                newdata["int_yymm"] = strPeriod;
+                newdata["int_yymm"] = period;
                 // Zeroes the columns by position. This assumes the column order in the insert
                 // statement of DB_Save: ID, int_yymm, d1 to d31, flg. So 2 to 32 are the days and
                 // 33 is flg.
@@ -664,8 +664,8 @@ namespace ads
         /// <returns></returns>
         bool SelectStore()
         {
-            HtmlElementCollection div = webB1.Document.GetElementsByTagName("tbody");
-            foreach (HtmlElement wk in div[0].Children)      //上段Table
+            HtmlElementCollection tbody = webB1.Document.GetElementsByTagName("tbody");
+            foreach (HtmlElement wk in tbody[0].Children)      //上段Table
             {
                 // Compares against storename, which StoreNameGet read earlier. If storename is
                 // empty, no row matches.
@@ -721,8 +721,8 @@ namespace ads
                     cnt++;
                     if (cnt == 2)       //下端をページ数検索
                     {
-                        HtmlElementCollection input = wk2.Children[2].GetElementsByTagName("a");
-                        foreach (HtmlElement wk3 in input)
+                        HtmlElementCollection links = wk2.Children[2].GetElementsByTagName("a");
+                        foreach (HtmlElement wk3 in links)
                         {
                             if (wk3.GetAttribute("title") == "ページ " + p)
                             {
@@ -746,8 +746,8 @@ namespace ads
             int cnt = 0;
             string wk;
 
-            HtmlElementCollection div = webB1.Document.GetElementsByTagName("table");
-            foreach (HtmlElement wk2 in div)
+            HtmlElementCollection tbl = webB1.Document.GetElementsByTagName("table");
+            foreach (HtmlElement wk2 in tbl)
             {
                 if (wk2.GetAttribute("classname") == "mt10")
                 {
@@ -780,7 +780,7 @@ namespace ads
 
         void setData1(DataRow _row, HtmlElement _tr)
         {
-            int select_yymm = 0;
+            int money = 0;
             string wk = _tr.Children[3].InnerText;
             // The date text is cut at the full-width bracket. If there is no bracket, IndexOf
             // returns -1 and Substring throws.
@@ -793,14 +793,14 @@ namespace ads
             _row["S_term"] = date.ToShortDateString();	//開始日
             _row["E_term"] = date2.ToShortDateString();	//終了日
 
-            select_yymm = int.Parse(_tr.Children[6].InnerText, NumberStyles.AllowThousands);
-            _row["Money"] = select_yymm;                             //掲載額
+            money = int.Parse(_tr.Children[6].InnerText, NumberStyles.AllowThousands);
+            _row["Money"] = money;                             //掲載額
             _row["No"] = "1";
 
             _row["mall"] = cst.part[1];
             // Integer division over the days counted inclusively. For example, 10000 over
             // 2024/04/01 to 2024/04/07 gives 7 days and 1428.
-            if (select_yymm != 0) _row["DayGold"] = (select_yymm) / (ts.Days + 1);
+            if (money != 0) _row["DayGold"] = money / (ts.Days + 1);
             else _row["DayGold"] = 0;
             _row["DayNum"] = ts.Days + 1;
 
@@ -863,8 +863,8 @@ namespace ads
             int d = DateTime.DaysInMonth(wkyymm[0], wkyymm[1]);	//対象年月の最終日
 
             int i = 0;
-            HtmlElementCollection div = webB1.Document.GetElementsByTagName("input");
-            foreach (HtmlElement wk2 in div)
+            HtmlElementCollection input = webB1.Document.GetElementsByTagName("input");
+            foreach (HtmlElement wk2 in input)
             {
                 if (wk2.GetAttribute("id") == "start_date")
                 {

@@ -365,9 +365,9 @@ namespace ads
             num_t = 30 + int.Parse(mall);
 
             // The file is replaced, and closed even when building the page throws.
-            using (System.IO.StreamWriter sr = new System.IO.StreamWriter(path2, false, System.Text.Encoding.GetEncoding("shift_jis")))
+            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(path2, false, System.Text.Encoding.GetEncoding("shift_jis")))
             {
-                sr.Write(Html2text(strAll, mall));
+                sw.Write(Html2text(strAll, mall));
             }
 
 
