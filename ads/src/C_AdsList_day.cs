@@ -26,7 +26,7 @@ namespace ads
 
             //月の日数を求める
             string[] sDateValue;
-            sDateValue = datestring.ToString().Split('/');
+            sDateValue = datestring.Split('/');
             // For "2024/02" this gives 29, so the loop runs days 1 to 29; a string without a "/"
             // part throws here.
             int day = DateTime.DaysInMonth(int.Parse(sDateValue[0]), int.Parse(sDateValue[1]));

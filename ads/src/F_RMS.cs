@@ -55,7 +55,6 @@ namespace ads
             if (flg == 1)
             {
                 DateTime dtn;
-                dtn = new DateTime();
                 // Gets the previous month. For example, 202401 becomes "2024/01", then 2023/12,
                 // then 202312. The month is zero-padded so the value stays six digits.
                 dtn = System.DateTime.Parse(_yymm.ToString().Insert(4, "/"));
@@ -624,10 +623,7 @@ namespace ads
         /// </summary>
         private int[] mm_Change(int select_yymm)
         {
-            int[] int_array;
-            int[] cn = { 0, 0 };
-
-            int_array = cn;
+            int[] int_array = { 0, 0 };
             int_array[0] = (select_yymm / 100);
             int_array[1] = (select_yymm % 100);
 
@@ -784,7 +780,7 @@ namespace ads
                             string[] strAry = strVal.Split(separator, StringSplitOptions.None);                         //クーポンの値
                             // The second line of the row's text holds the amount. Thousands
                             // separators are removed before parsing.
-                            int _int = int.Parse(strAry[1].ToString().Replace(",", ""));
+                            int _int = int.Parse(strAry[1].Replace(",", ""));
                             R_select[0][i] = _int;
                         }
                         break;
@@ -823,8 +819,8 @@ namespace ads
                             System.Windows.Forms.HtmlElementCollection elecolTR = elecolinp[i].NextSibling.GetElementsByTagName("td");
                             string strSales = elecolTR[elecolTR.Count - 4].InnerText;
                             string strOrders = elecolTR[elecolTR.Count - 3].InnerText;
-                            int int_sales = int.Parse(strSales.ToString().Replace(",", ""));
-                            int int_orders = int.Parse(strOrders.ToString().Replace(",", ""));
+                            int int_sales = int.Parse(strSales.Replace(",", ""));
+                            int int_orders = int.Parse(strOrders.Replace(",", ""));
                             R_select[0][i + 1] = int_sales;
                             R_select[1][i + 1] = int_orders;
                         }
@@ -896,7 +892,7 @@ namespace ads
                                             DateTime dt2 = System.DateTime.Parse(strAry[1].Replace(str3, ""));
                                             System.TimeSpan ts = dt2.Subtract(dt1);
                                             //日額
-                                            if (Data1["Money"].ToString() != "0") Data1.Add("DayGold", (int.Parse(Data1["Money"]) / (ts.Days + 1)).ToString());
+                                            if (Data1["Money"] != "0") Data1.Add("DayGold", (int.Parse(Data1["Money"]) / (ts.Days + 1)).ToString());
                                             else Data1.Add("DayGold", "0");
                                             //いろいろ
                                             Data1.Add("DayNum", (ts.Days + 1).ToString());
@@ -1363,7 +1359,7 @@ namespace ads
         {
             // If the submit button still carries this label, the first login was rejected and the
             // form closes with Cancel.
-            if (webB1.Document.All.GetElementsByName("submit")[0].GetAttribute("value").ToString() == "楽天会員の認証へ")
+            if (webB1.Document.All.GetElementsByName("submit")[0].GetAttribute("value") == "楽天会員の認証へ")
             {
                 MessageBox.Show("R-Loginの認証に失敗しました。ID/パスワードをご確認ください。", "ログインエラー",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1380,7 +1376,7 @@ namespace ads
         private void rakutenWeb_loginNext()
         {
             // Same check for the second login, using the first login's button label.
-            if (webB1.Document.All.GetElementsByName("submit")[0].GetAttribute("value").ToString() == "ログイン")
+            if (webB1.Document.All.GetElementsByName("submit")[0].GetAttribute("value") == "ログイン")
             {
                 MessageBox.Show("楽天会員の認証に失敗しました。ID/パスワードをご確認ください。", "ログインエラー",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -606,7 +606,7 @@ namespace ads
             HtmlElementCollection tmp = webB1.Document.Body.GetElementsByTagName("a");
             foreach (HtmlElement wk in tmp)
             {
-                if (wk.GetAttribute("href").ToString() == url.ToString())
+                if (wk.GetAttribute("href") == url.ToString())
                 {
                     wk.InvokeMember("click");
                     break;

@@ -608,7 +608,7 @@ namespace ads
                     }
                     else
                     {
-                        R_data.Rows[day - 1]["広告割合"] = (double)sum / (double)s_int;
+                        R_data.Rows[day - 1]["広告割合"] = (double)sum / s_int;
                     }
 
                 }
@@ -625,7 +625,7 @@ namespace ads
                     }
                     else
                     {
-                        Y_data.Rows[day - 1]["広告割合"] = (double)sum / (double)s_int;
+                        Y_data.Rows[day - 1]["広告割合"] = (double)sum / s_int;
                     }
 
                 }
@@ -758,8 +758,6 @@ namespace ads
         {
  
             object objColumnSum;
-            
-            TextBox textBox1 = new TextBox();
 
             string str;
             string str2;
@@ -1015,12 +1013,12 @@ namespace ads
             // boxes fall back to zero.
             if (arrData.Keys.Contains("広告件数"+ str2))
             {
-                    広告件数Y2.Text = arrData["広告件数" + str2].ToString();
-                    広告合計Y2.Text = arrData["広告合計" + str2].ToString();
-                    売上件数Y2.Text = arrData["売上件数" + str2].ToString();
-                    売上額Y2.Text = arrData["売上額" + str2].ToString();
-                    アクセス人数Y2.Text = arrData["アクセス人数" + str2].ToString();
-                    転換率Y2.Text = arrData["転換率" + str2].ToString();
+                    広告件数Y2.Text = arrData["広告件数" + str2];
+                    広告合計Y2.Text = arrData["広告合計" + str2];
+                    売上件数Y2.Text = arrData["売上件数" + str2];
+                    売上額Y2.Text = arrData["売上額" + str2];
+                    アクセス人数Y2.Text = arrData["アクセス人数" + str2];
+                    転換率Y2.Text = arrData["転換率" + str2];
             }
             else
                 SumData_zero();
