@@ -294,7 +294,7 @@ namespace ads
 
                 if (count > 0)
                 {
-                    C_AdsList_day ss = new C_AdsList_day(datestring, c_path + t_indx1 , cst.part[0], R_data);
+                    new C_AdsList_day(datestring, c_path + t_indx1 , cst.part[0], R_data);
                     SumData(cst.part[0], R_data);
                     // Refreshes the averages box in case a daily-table tab is already selected.
                     tabControl1_SelectCheck();
@@ -314,7 +314,7 @@ namespace ads
 
                 if (count > 0)
                 {
-                    C_AdsList_day ss = new C_AdsList_day(datestring, c_path + y_indx1, cst.part[1],  Y_data);
+                    new C_AdsList_day(datestring, c_path + y_indx1, cst.part[1],  Y_data);
                     SumData(cst.part[1], Y_data);
                     tabControl1_SelectCheck();
                 }
@@ -324,9 +324,9 @@ namespace ads
 
 
                 num_t = 40 + int.Parse(cst.part[0]);
-                C_AdsList aa = new C_AdsList(datestring, c_path + t_indx3, cst.part[0]);
+                new C_AdsList(datestring, c_path + t_indx3, cst.part[0]);
                 num_t = 40 + int.Parse(cst.part[1]);
-                C_AdsList ab = new C_AdsList(datestring, c_path + y_indx3, cst.part[1]);
+                new C_AdsList(datestring, c_path + y_indx3, cst.part[1]);
 
 
                 webB1.Navigate(c_path + t_indx2);
@@ -650,10 +650,8 @@ namespace ads
         private void CreateDataTable_mall(string datestring, string mall, DataTable dt)
         {
             int Tday = 0 ;
-            
-            string ss = datestring;
 
-            string[] s = ss.Split('/');
+            string[] s = datestring.Split('/');
             Tday = DateTime.DaysInMonth(int.Parse(s[0]), int.Parse(s[1]));
 
             DataTable dt1 = new DataTable();
@@ -804,15 +802,12 @@ namespace ads
             {
                 if (System.IO.Directory.Exists(c_path))
                 {
-                    string fileName;
-
                     string[] files = System.IO.Directory.GetFiles(c_path, "*.html");
 
                     //存在するファイルすべて削除する
                     foreach (string s in files)
                     {
-                        fileName = s;
-                        System.IO.File.Delete(fileName);
+                        System.IO.File.Delete(s);
                     }
                 }
                 else
